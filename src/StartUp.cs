@@ -1,0 +1,21 @@
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace LorleRa
+{
+    class StartUp
+    {
+        public static void setstartup(bool x)
+        {
+            // Entries under this current-user Run key start at that user's logon.
+            RegistryKey rkApp = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+            // The entry is keyed by product name, and removing it does not throw when it is
+            // absent.
+            if (x)
+                rkApp.SetValue(Application.ProductName, Application.ExecutablePath.ToString());
+            else
+                rkApp.DeleteValue(Application.ProductName, false);
+        }
+
+    }
+}
