@@ -10,7 +10,7 @@ using Xunit;
 namespace LorleRa.Tests
 {
     // Cron runs stubs/artisan with a copy of Debian's php named php; Debian's own php answers the
-    // connection check. xunit waits for the async void sync loop, so a test stops it, then asserts.
+    // connection check.
     public class CronTests : IDisposable
     {
         static readonly string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
@@ -45,25 +45,30 @@ namespace LorleRa.Tests
             return File.Exists(log) ? File.ReadLines(log).Count(line => line.EndsWith(" synch:update")) : 0;
         }
 
-        [Fact]
-        public void startRunsTheListenerAndSynchEveryDelay()
+        // How many php processes run, and how many synch runs happen, in the given time after start.
+        (int, int) runFor(int milliseconds)
         {
+            // Else xunit waits for Cron's async void sync loop to end before the test ends.
+            SynchronizationContext.SetSynchronizationContext(null);
             var before = synchRuns();
             cron.start();
-            Thread.Sleep(1500);
+            Thread.Sleep(milliseconds);
             var running = cron.processes.Length;
             var synchs = synchRuns() - before;
             cron.killAll();
-            Assert.Equal(1, running);
-            Assert.Equal(2, synchs);
+            return (running, synchs);
+        }
+
+        [Fact]
+        public void startRunsTheListenerAndSynchEveryDelay()
+        {
+            Assert.Equal((1, 2), runFor(1500));
         }
 
         [Fact]
         public void killAllStopsTheListenerAndTheSynchLoop()
         {
-            cron.start();
-            Thread.Sleep(500);
-            cron.killAll();
+            runFor(500);
             Thread.Sleep(1500);
             var after = synchRuns();
             Thread.Sleep(1200);
@@ -85,14 +90,7 @@ namespace LorleRa.Tests
         public void aDelayThatDoesNotParseRunsNoSynch()
         {
             Settings.Default.synch_delay = "15 minutes";
-            var before = synchRuns();
-            cron.start();
-            Thread.Sleep(1000);
-            var running = cron.processes.Length;
-            var synchs = synchRuns() - before;
-            cron.killAll();
-            Assert.Equal(1, running);
-            Assert.Equal(0, synchs);
+            Assert.Equal((1, 0), runFor(1000));
         }
     }
 }
