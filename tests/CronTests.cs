@@ -81,9 +81,7 @@ namespace LorleRa.Tests
         {
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
             Assert.False(cron.canConnect());
-            cron.start();
-            Thread.Sleep(1000);
-            Assert.Empty(cron.processes);
+            Assert.Equal((0, 0), runFor(1000));
         }
 
         [Fact]
