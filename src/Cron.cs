@@ -119,7 +119,13 @@ namespace LorleRa
             {
                 if (process.ProcessName == "php")
                 {
-                    process.Kill();
+                    // A php run may end before it is killed, or belong to another user.
+                    try
+                    {
+                        process.Kill();
+                    }
+                    catch (InvalidOperationException) { }
+                    catch (System.ComponentModel.Win32Exception) { }
                 }
             }
         }

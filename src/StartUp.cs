@@ -8,13 +8,15 @@ namespace LorleRa
         public static void setstartup(bool x)
         {
             // Entries under this current-user Run key start at that user's logon.
-            RegistryKey rkApp = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
-            // The entry is keyed by product name, and removing it does not throw when it is
-            // absent.
-            if (x)
-                rkApp.SetValue(Application.ProductName, Application.ExecutablePath.ToString());
-            else
-                rkApp.DeleteValue(Application.ProductName, false);
+            using (RegistryKey rkApp = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true))
+            {
+                // The entry is keyed by product name, and removing it does not throw when it is
+                // absent.
+                if (x)
+                    rkApp.SetValue(Application.ProductName, Application.ExecutablePath.ToString());
+                else
+                    rkApp.DeleteValue(Application.ProductName, false);
+            }
         }
 
     }
