@@ -10,11 +10,12 @@ namespace LorleRa.Tests
         public void setstartupAddsAndRemovesTheRunEntry()
         {
             // Windows always has the Run key; Mono's registry does not.
-            var run = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+            const string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
+            Registry.CurrentUser.CreateSubKey(run).Close();
             StartUp.setstartup(true);
-            Assert.Equal(Application.ExecutablePath, run.GetValue("LorleRa"));
+            Assert.Equal(Application.ExecutablePath, Registry.CurrentUser.OpenSubKey(run).GetValue("LorleRa"));
             StartUp.setstartup(false);
-            Assert.Null(run.GetValue("LorleRa"));
+            Assert.Null(Registry.CurrentUser.OpenSubKey(run).GetValue("LorleRa"));
             StartUp.setstartup(false);
         }
     }
