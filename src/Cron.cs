@@ -32,7 +32,7 @@ namespace LorleRa
             if (canConnect())
             {
                 startQueListen();
-                startSycnh();
+                startSynch();
             } 
         }
 
@@ -70,14 +70,14 @@ namespace LorleRa
             process.Start();
         }
 
-        //start asychnhonoues Sycnh
-        async void startSycnh()
+        //start asynchronous synch
+        async void startSynch()
         {      
              running = true;
-             await sycnh();
+             await synch();
         }
         //async synch 
-        Task sycnh()
+        Task synch()
         {
             return Task.Run(() => { 
             // One Process object is reused and started again on each pass.
