@@ -13,7 +13,7 @@ namespace LorleRa
                 // The entry is keyed by product name, and removing it does not throw when it is
                 // absent.
                 if (enable)
-                    rkApp.SetValue(Application.ProductName, Application.ExecutablePath.ToString());
+                    rkApp.SetValue(Application.ProductName, Application.ExecutablePath);
                 else
                     rkApp.DeleteValue(Application.ProductName, false);
             }
